@@ -1,0 +1,13 @@
+using UnityEngine;
+
+public class Level1Button_ru : MonoBehaviour {
+
+	/// <summary>
+	/// Clicking loads the LevelIntro scene.
+	/// </summary>
+	void OnMouseUp () {
+		
+		Application.LoadLevel ("LevelIntro");
+		
+	}
+}

@@ -1,0 +1,20 @@
+using UnityEngine;
+using System.Collections;
+
+public class LoadLevel3 : MonoBehaviour {
+	
+	IEnumerator Start () {
+		
+
+		yield return new WaitForSeconds (3);
+		
+		// Application.LoadLevel switches scenes at the end of the frame, so the Lua presets below
+		// still run first.
+		Application.LoadLevel ("Level3");
+		// Presets Machinegun to 1 and both ammo counts to 30.
+		PixelCrushers.DialogueSystem.DialogueLua.SetVariable("Machinegun", (object) 1);
+		PixelCrushers.DialogueSystem.DialogueLua.SetVariable("Machinegun_Units", (object) 30);
+		PixelCrushers.DialogueSystem.DialogueLua.SetVariable("MachinegunBullet", (object) 30);
+
+	}
+}

@@ -1,0 +1,32 @@
+using UnityEngine;
+
+[System.Serializable]
+public class Pause : MonoBehaviour {
+	
+	public AudioClip slowOut;
+	public AudioClip slowIn;
+	
+	public virtual void Update(){
+	
+		if(Input.GetKey("escape")){
+			Application.Quit();
+		}
+		
+		if(Input.GetKeyDown("x")){
+			Time.timeScale = 0;
+			audio.PlayOneShot(slowIn);
+		}
+		if(Input.GetKeyUp("x")){
+			Time.timeScale = 1;
+			audio.PlayOneShot(slowOut);
+		}
+		
+		// Runs every frame, so sources created later also take the current time scale as pitch.
+		AudioSource[] audios = (AudioSource[])FindObjectsOfType(typeof(AudioSource));
+		foreach (AudioSource ua in audios)
+			ua.pitch = Time.timeScale;
+	}
+	
+	
+	public virtual void Main() {}
+}
