@@ -3,11 +3,11 @@ using UnityEngine;
 public class Level1Button_ru : MonoBehaviour {
 
 	/// <summary>
-	/// Clicking loads the LevelIntro scene.
+	/// Clicking loads the LevelIntro_ru scene.
 	/// </summary>
 	void OnMouseUp () {
 		
-		Application.LoadLevel ("LevelIntro");
+		Application.LoadLevel ("LevelIntro_ru");
 		
 	}
 }

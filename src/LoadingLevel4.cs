@@ -3,11 +3,11 @@ using UnityEngine;
 public class LoadingLevel4 : MonoBehaviour {
 	
 	/// <summary>
-	/// Clicking loads the scene named LoadingLevel4.
+	/// Clicking goes to the level 4 loading screen.
 	/// </summary>
 	void OnMouseUp () {
 		
-		Application.LoadLevel ("LoadingLevel4");
+		Application.LoadLevel ("LoadLevel4");
 		
 	}
 }

@@ -5,9 +5,9 @@ public class MainMenu_ru : MonoBehaviour {
 
 	void OnMouseUp () {
 		
-		// Switches only the Dialogue System language to Russian; the scene name stays the same.
+		// Switches the Dialogue System language to Russian and opens the Russian menu.
 		Localization.Language = "ru";
-		Application.LoadLevel ("MainMenu");
+		Application.LoadLevel ("MainMenu_ru");
 		
 		}
 }
