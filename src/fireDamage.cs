@@ -5,8 +5,7 @@ public class fireDamage : MonoBehaviour {
 	
 
 	public virtual void  OnTriggerEnter (Collider other){
-	// Checks this object's own tag, not the colliding object's tag.
-	if(gameObject.tag == ("crate"))
+	if(other.gameObject.tag == ("crate"))
 		Destroy(other.gameObject);
 	}
 
