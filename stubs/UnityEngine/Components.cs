@@ -7,7 +7,7 @@ namespace UnityEngine
 {
 	public class Transform : Component
 	{
-		Vector3 localPosition;
+		Vector3 worldPosition;
 		Transform parentTransform;
 		internal readonly List<Transform> children = new();
 		public Quaternion rotation = Quaternion.identity;
@@ -15,11 +15,11 @@ namespace UnityEngine
 		/// <summary>Moving a transform moves its children with it.</summary>
 		public Vector3 position
 		{
-			get => localPosition;
+			get => worldPosition;
 			set
 			{
-				var delta = value - localPosition;
-				localPosition = value;
+				var delta = value - worldPosition;
+				worldPosition = value;
 				foreach (var child in children)
 					child.position += delta;
 			}
