@@ -7,7 +7,7 @@ public class AndroidResolution : MonoBehaviour{
 	
 	public object rez;
 	// Use this for initialization
-	public virtual void Main () {
+	public virtual void Start () {
 	// Builds a string such as 1024x768 to compare against the known native sizes.
 	rez = Screen.currentResolution.width + "x" + Screen.currentResolution.height;
 	

@@ -27,7 +27,6 @@ public class CrateDamageHandler : MonoBehaviour {
 		{
 		Invoke("DelayedDetonate", detonationDelay);
 		GameObject crate = GameObject.FindWithTag ("crates");
-		Destroy(gameObject);
 		}
 		else
 			impactDamage = false;

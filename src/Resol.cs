@@ -7,7 +7,7 @@ public class Resol : MonoBehaviour {
 	/// Each check is an independent if with no else; only the matching generation applies, and
 	/// unlisted generations keep their current settings.
 	/// </summary>
-	public virtual void Main(){
+	public virtual void Start(){
 		
 		// Every branch caps refresh at 30 and pairs a render resolution with a quality level.
 		if(iPhoneSettings.generation == iPhoneGeneration.iPodTouch5Gen){

@@ -14,6 +14,7 @@ public class DeviceTests : SceneTest
 	{
 		Screen.currentResolution = new Resolution { width = nativeWidth, height = nativeHeight };
 		Make<AndroidResolution>();
+		Engine.Frame(1 / 30f);
 		Assert.Equal((width, height, true, refreshRate), (Screen.width, Screen.height, Screen.fullScreen, Screen.refreshRate));
 	}
 
@@ -37,6 +38,7 @@ public class DeviceTests : SceneTest
 	{
 		iPhoneSettings.generation = generation;
 		Make<Resol>();
+		Engine.Frame(1 / 30f);
 		Assert.Equal((width, height, width > 0, width > 0 ? 30 : 0), (Screen.width, Screen.height, Screen.fullScreen, Screen.refreshRate));
 		Assert.Equal(level, QualitySettings.currentLevel);
 	}

@@ -131,7 +131,9 @@ public class GameplayTests : SceneTest
 	[Fact]
 	public void CrateTakesDamageFromFastImpactsAndBreaksAtTenHitPoints ()
 	{
-		var crate = Crate(new Vector3());
+		var crate = Crate(new Vector3(1, 2, 3));
+		crate.deadReplacement = Engine.Prefab("wreck");
+		crate.detonationDelay = 1;
 		crate.gameObject.SendMessage("OnCollisionEnter", Impact(4));
 		Assert.Equal(100, crate.hitPoints);
 		for (var n = 0; n < 8; n++)
@@ -141,8 +143,11 @@ public class GameplayTests : SceneTest
 		Assert.Equal(20, crate.hitPoints);
 		Assert.True(crate);
 		crate.gameObject.SendMessage("OnCollisionEnter", Impact(5));
-		Engine.Frame(1 / 30f);
+		Run(0.9f);
+		Assert.True(crate);
+		Run(0.2f);
 		Assert.False(crate);
+		Assert.Equal(new Vector3(1, 2, 3), GameObject.Find("wreck").transform.position);
 	}
 
 	[Fact]
