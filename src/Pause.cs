@@ -21,10 +21,12 @@ public class Pause : MonoBehaviour {
 			audio.PlayOneShot(slowOut);
 		}
 		
-		// Runs every frame, so sources created later also take the current time scale as pitch.
+		// Runs every frame, so sources created later also take the current time scale as pitch;
+		// this object's own source keeps its pitch so that slowIn is heard while time stands still.
 		AudioSource[] audios = (AudioSource[])FindObjectsOfType(typeof(AudioSource));
 		foreach (AudioSource ua in audios)
-			ua.pitch = Time.timeScale;
+			if (ua != audio)
+				ua.pitch = Time.timeScale;
 	}
 	
 	

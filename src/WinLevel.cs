@@ -5,11 +5,14 @@ public class WinLevel : MonoBehaviour {
 
 	public Transform player;
 	public Transform playerTarget;
+	bool reached;
 	
 	void Update() {
-	// Within 6 units of the player, fade out and load Win.
-	if (Vector3.Distance (transform.position, player.position) < 6)
+	// Within 6 units of the player, fade out and load Win, once.
+	if (!reached && Vector3.Distance (transform.position, player.position) < 6) {
+				reached = true;
 				StartCoroutine (dead ());
+	}
 
 
 		}
