@@ -126,6 +126,16 @@ public class GameplayTests : SceneTest
 		Assert.False(blast);
 	}
 
+	/// <summary>The crate at (1, 2, 3), detonating one second on, gives way to its wreck there.</summary>
+	static void AssertWreckedOneSecondOn (CrateDamageHandler crate)
+	{
+		Run(0.9f);
+		Assert.True(crate);
+		Run(0.2f);
+		Assert.False(crate);
+		Assert.Equal(new Vector3(1, 2, 3), GameObject.Find("wreck").transform.position);
+	}
+
 	static Collision Impact (float speed) => new Collision { relativeVelocity = new Vector3(0, -speed, 0) };
 
 	[Fact]
@@ -143,11 +153,7 @@ public class GameplayTests : SceneTest
 		Assert.Equal(20, crate.hitPoints);
 		Assert.True(crate);
 		crate.gameObject.SendMessage("OnCollisionEnter", Impact(5));
-		Run(0.9f);
-		Assert.True(crate);
-		Run(0.2f);
-		Assert.False(crate);
-		Assert.Equal(new Vector3(1, 2, 3), GameObject.Find("wreck").transform.position);
+		AssertWreckedOneSecondOn(crate);
 	}
 
 	[Fact]
@@ -159,11 +165,7 @@ public class GameplayTests : SceneTest
 		var emitter = crate.gameObject.AddComponent<ParticleEmitter>();
 		crate.gameObject.SendMessage("ApplyDamage", 100f);
 		Assert.True(emitter.emit);
-		Run(0.9f);
-		Assert.True(crate);
-		Run(0.2f);
-		Assert.False(crate);
-		Assert.Equal(new Vector3(1, 2, 3), GameObject.Find("wreck").transform.position);
+		AssertWreckedOneSecondOn(crate);
 	}
 
 	[Fact]
