@@ -1,7 +1,7 @@
 using UnityEngine;
  
 [System.Serializable]
-public class Audiomanager : MonoBehaviour {
+public class AudioManager : MonoBehaviour {
 	
 	public int ConcurrentAudio;
 

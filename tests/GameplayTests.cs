@@ -241,7 +241,7 @@ public class GameplayTests : SceneTest
 	[Fact]
 	public void AudioManagerAllowsNinePlaysAtOnce ()
 	{
-		var manager = Make<Audiomanager>();
+		var manager = Make<AudioManager>();
 		Assert.All(Enumerable.Range(0, 9), n => Assert.True(manager.CanPlay()));
 		Assert.False(manager.CanPlay());
 		manager.HasPlayed();
