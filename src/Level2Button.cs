@@ -15,7 +15,7 @@ public class Level2Button : UnityEngine.MonoBehaviour
         this.renderer.material.color = UnityEngine.Color.gray;
     }
 
-    public virtual void OnMauseEnter()
+    public virtual void RestoreWhite()
     {
         this.renderer.material.color = UnityEngine.Color.white;
     }
@@ -23,7 +23,7 @@ public class Level2Button : UnityEngine.MonoBehaviour
     public virtual void OnMouseExit()
     {
         // Restores white so the gray hover tint is cleared when the pointer leaves.
-        this.OnMauseEnter();
+        this.RestoreWhite();
     }
 
     public virtual void OnMouseUp()

@@ -21,7 +21,7 @@ public class Level2Button_ru : MonoBehaviour {
 
 		}
 
-	void OnMauseEnter () {
+	void RestoreWhite () {
 
 		renderer.material.color = Color.white;
 
@@ -32,7 +32,7 @@ public class Level2Button_ru : MonoBehaviour {
 	/// </summary>
 	void OnMouseExit () {
 
-		OnMauseEnter ();
+		RestoreWhite ();
 
 		}
 

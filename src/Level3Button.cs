@@ -18,7 +18,7 @@ public class Level3Button : MonoBehaviour {
 		
 	}
 	
-	void OnMauseEnter () {
+	void RestoreWhite () {
 		
 		renderer.material.color = Color.white;
 		
@@ -29,7 +29,7 @@ public class Level3Button : MonoBehaviour {
 	/// </summary>
 	void OnMouseExit () {
 		
-		OnMauseEnter ();
+		RestoreWhite ();
 		
 	}
 	

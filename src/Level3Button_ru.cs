@@ -19,7 +19,7 @@ public class Level3Button_ru : MonoBehaviour {
 		
 	}
 	
-	void OnMauseEnter () {
+	void RestoreWhite () {
 		
 		renderer.material.color = Color.white;
 		
@@ -27,7 +27,7 @@ public class Level3Button_ru : MonoBehaviour {
 	
 	void OnMouseExit () {
 		
-		OnMauseEnter ();
+		RestoreWhite ();
 		
 	}
 	

@@ -18,7 +18,7 @@ public class Level4Button : MonoBehaviour {
 		
 	}
 	
-	void OnMauseEnter () {
+	void RestoreWhite () {
 		
 		renderer.material.color = Color.white;
 		
@@ -26,7 +26,7 @@ public class Level4Button : MonoBehaviour {
 	
 	void OnMouseExit () {
 		
-		OnMauseEnter ();
+		RestoreWhite ();
 		
 	}
 	
