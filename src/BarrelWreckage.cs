@@ -38,7 +38,7 @@ public class BarrelWreckage : MonoBehaviour {
 		// instantiate the damaged mesh / wreck
 		if (deadReplacement)
 		{
-			var wreck =  (GameObject)Instantiate(deadReplacement, transform.position, transform.rotation);
+			Instantiate(deadReplacement, transform.position, transform.rotation);
 		}
 	}
 	

@@ -26,7 +26,6 @@ public class CrateDamageHandler : MonoBehaviour {
 		if(hitPoints <= 10)
 		{
 		Invoke("DelayedDetonate", detonationDelay);
-		GameObject crate = GameObject.FindWithTag ("crates");
 		}
 		else
 			impactDamage = false;
@@ -59,7 +58,7 @@ public class CrateDamageHandler : MonoBehaviour {
 		// instantiate the damaged mesh / wreck
 		if (deadReplacement)
 		{
-			var wreck =  (GameObject)Instantiate(deadReplacement, transform.position, transform.rotation);
+			Instantiate(deadReplacement, transform.position, transform.rotation);
 		}
 	}
 	

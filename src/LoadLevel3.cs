@@ -12,9 +12,9 @@ public class LoadLevel3 : MonoBehaviour {
 		// still run first.
 		Application.LoadLevel ("Level3");
 		// Presets Machinegun to 1 and both ammo counts to 30.
-		PixelCrushers.DialogueSystem.DialogueLua.SetVariable("Machinegun", (object) 1);
-		PixelCrushers.DialogueSystem.DialogueLua.SetVariable("Machinegun_Units", (object) 30);
-		PixelCrushers.DialogueSystem.DialogueLua.SetVariable("MachinegunBullet", (object) 30);
+		PixelCrushers.DialogueSystem.DialogueLua.SetVariable("Machinegun", 1);
+		PixelCrushers.DialogueSystem.DialogueLua.SetVariable("Machinegun_Units", 30);
+		PixelCrushers.DialogueSystem.DialogueLua.SetVariable("MachinegunBullet", 30);
 
 	}
 }
