@@ -24,9 +24,9 @@ public class Pause : MonoBehaviour {
 		// Runs every frame, so sources created later also take the current time scale as pitch;
 		// this object's own source keeps its pitch so that slowIn is heard while time stands still.
 		AudioSource[] audios = (AudioSource[])FindObjectsOfType(typeof(AudioSource));
-		foreach (AudioSource ua in audios)
-			if (ua != audio)
-				ua.pitch = Time.timeScale;
+		foreach (AudioSource source in audios)
+			if (source != audio)
+				source.pitch = Time.timeScale;
 	}
 	
 	

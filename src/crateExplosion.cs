@@ -31,11 +31,11 @@ public class crateExplosion : MonoBehaviour {
 				
 				// Damage falls linearly with distance to the closest bounds point: at 2.5 with
 				// radius 5, half of 100 gives 50; at or beyond the radius, zero.
-				var hitPoints = 1.0f - Mathf.Clamp01(distance / explosionRadius);
+				var damage = 1.0f - Mathf.Clamp01(distance / explosionRadius);
 				
-				hitPoints *= explosionDamage;
+				damage *= explosionDamage;
 				
-				hit.rigidbody.SendMessageUpwards("ApplyDamage",hitPoints,SendMessageOptions.DontRequireReceiver);
+				hit.rigidbody.SendMessageUpwards("ApplyDamage",damage,SendMessageOptions.DontRequireReceiver);
 			}
 		}
 	
