@@ -32,11 +32,11 @@ public enum BloomScreenBlendMode {
 	Add = 1,
 }
 
+/// <summary>
+/// Values act as bits: 3 is Background plus Foreground.
+/// </summary>
 [Serializable]
 public enum BokehDestination {
-	/// <summary>
-	/// Values act as bits: 3 is Background plus Foreground.
-	/// </summary>
 	Background = 1,
 	Foreground = 2,
 	BackgroundAndForeground = 3,
@@ -55,11 +55,11 @@ public enum LensflareStyle34 {
 	Combined = 2,
 }
 
+/// <summary>
+/// No member equals 0, which is the C# default for an unset field.
+/// </summary>
 [Serializable]
 public enum Dof34QualitySetting {
-	/// <summary>
-	/// No member equals 0, which is the C# default for an unset field.
-	/// </summary>
 	OnlyBackground = 1,
 	BackgroundAndForeground = 2,
 }
